@@ -425,6 +425,23 @@ namespace MyNote001
             }
         }
 
+        /// <summary>
+        /// Every character of each line is repeated w times, and every line h times.
+        /// </summary>
+        private void txtBoxExpand(TextBox textBox, int w, int h)
+        {
+            System.Text.StringBuilder sb=new System.Text.StringBuilder();
+            foreach(string line in textBox.Lines)
+            {
+                System.Text.StringBuilder wide=new System.Text.StringBuilder();
+                foreach(char ch in line)
+                    wide.Append(ch, w);
+                for(int i=0;i<h;i++)
+                    sb.Append(wide.ToString()+Environment.NewLine);
+            }
+            textBox.Text=sb.ToString();
+        }
+
         private void buttonW2x_Click(object sender, System.EventArgs e)
         {
             // A factor of 1 leaves that direction unchanged. The W buttons pass their factor

@@ -653,6 +653,18 @@ namespace MyNote001
 		/// point (10,20) maps to (20,89) before zoom.
 		/// </summary>
 		private Point layerPointToPictureBoxPoint(Point lp){
+			Point pbp=layerPointToLasterPoint(lp);
+			// Scaling comes after the rotation mapping, because PageWidth and PageHeight are in
+			// unzoomed layer units. The cast to int truncates toward zero.
+			pbp.X = (int)(pbp.X*d_zoom);
+			pbp.Y = (int)(pbp.Y*d_zoom);
+			return pbp;
+		}
+		/// <summary>
+		/// The rotation part of layerPointToPictureBoxPoint: the place of a layer dot in the shown
+		/// bitmap (laster_a, or laster_b at 90 and 270 degrees), before zoom.
+		/// </summary>
+		private Point layerPointToLasterPoint(Point lp){
 			Point pbp=new Point();	// TARGET OUTPUT
 			if(nowStateOfRotate==StateOfRotate.ROTATE000){
 				pbp.X = lp.X;
@@ -667,10 +679,6 @@ namespace MyNote001
 				pbp.X = (PageHeight-lp.Y-1);
 				pbp.Y = lp.X;
 			}
-			// Scaling comes after the rotation mapping, because PageWidth and PageHeight are in
-			// unzoomed layer units. The cast to int truncates toward zero.
-			pbp.X = (int)(pbp.X*d_zoom);
-			pbp.Y = (int)(pbp.Y*d_zoom);
 			return pbp;
 		}
 

@@ -47,31 +47,7 @@ namespace MyNote001
                 // PageHeight. These must equal bmp.Width and bmpH before pixels are read.
                 this.resizeLayersAndPictureboxAndBitmap(bmp.Width, bmpH);
 
-                Layer[] layers = new Layer[] { this.layer1, this.layer2, this.layer3, this.layer4 };
-
-                for (int nl = 0; nl < layers.Length; nl++)
-                {
-                    for (int nx = 0; nx < PageWidth; nx++)
-                    {
-                        for (int ny = 0; ny < PageHeight; ny++)
-                        {
-                            // The row offset nl * PageHeight selects the layer's band. Example:
-                            // with 600-row layers, layer index 1 reads bitmap rows 600..1199.
-                            Color dd = bmp.GetPixel( nx, ny + nl * PageHeight);
-
-                            //r,g,bに変換
-                            int[] c1 = { dd.R, dd.G, dd.B };
-
-                            // The pixel alpha is passed on unchanged, so transparent areas of the
-                            // file stay transparent in the layer.
-                            layers[nl].SetDot(nx, ny, dd.A, c1);
-                        }
-                    }
-                }
-
-                // The merge runs once after all four layers are filled, not per pixel, which keeps
-                // the load from redrawing the canvas millions of times.
-                meregeFullAndSetPictureBox_so_cursor();
+                this.mynLoadLayers(bmp);
 
                 return;
             }
@@ -87,6 +63,38 @@ namespace MyNote001
         }
 
  
+
+        /// <summary>
+        /// Fills the four layers from a bitmap of PageWidth x 4*PageHeight, layer1 in the top band.
+        /// </summary>
+        private void mynLoadLayers(Bitmap bmp)
+        {
+            Layer[] layers = new Layer[] { this.layer1, this.layer2, this.layer3, this.layer4 };
+
+            for (int nl = 0; nl < layers.Length; nl++)
+            {
+                for (int nx = 0; nx < PageWidth; nx++)
+                {
+                    for (int ny = 0; ny < PageHeight; ny++)
+                    {
+                        // The row offset nl * PageHeight selects the layer's band. Example:
+                        // with 600-row layers, layer index 1 reads bitmap rows 600..1199.
+                        Color dd = bmp.GetPixel( nx, ny + nl * PageHeight);
+
+                        //r,g,bに変換
+                        int[] c1 = { dd.R, dd.G, dd.B };
+
+                        // The pixel alpha is passed on unchanged, so transparent areas of the
+                        // file stay transparent in the layer.
+                        layers[nl].SetDot(nx, ny, dd.A, c1);
+                    }
+                }
+            }
+
+            // The merge runs once after all four layers are filled, not per pixel, which keeps
+            // the load from redrawing the canvas millions of times.
+            meregeFullAndSetPictureBox_so_cursor();
+        }
 
         private void step200L1LToolStripMenuItem_Click(object sender, EventArgs e)
         {

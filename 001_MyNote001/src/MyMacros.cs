@@ -2,6 +2,7 @@ namespace MyNote001
 {
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using System.IO;
@@ -1210,6 +1211,7 @@ public class MyMacros
             string fileName = string.Format("{0:00000}.png", counter);
             string filePath = pngsFolder + Path.DirectorySeparatorChar + fileName;
             savePngByte(filePath, buffer);
+            pngList.Add(buffer);
             counter++;
 
             // Only the final call, made after all commands, passes CommandEnded and reaches
@@ -1221,8 +1223,91 @@ public class MyMacros
         }
     }
 
+    /// <summary>
+    /// Writes one animated PNG of all frames beside the frames' folder (folder name + ".png"):
+    /// the first frame's IHDR, acTL, then for each frame an fcTL with its IDAT (first frame) or
+    /// fdAT chunks, and IEND. All frames have one size, since size is refused while recording.
+    /// </summary>
     void makeApngSub(List<byte[]> pngList)
     {
+        const int delayNum = 1;
+        const int delayDen = 10;
+        uint sequence = 0;
+        using (MemoryStream apng = new MemoryStream())
+        {
+            apng.Write(pngList[0], 0, 8);
+            byte[] ihdr = null;
+            foreach (KeyValuePair<string, byte[]> chunk in readPngChunks(pngList[0]))
+            {
+                if (chunk.Key == "IHDR") ihdr = chunk.Value;
+            }
+            writePngChunk(apng, "IHDR", ihdr);
+            writePngChunk(apng, "acTL", concatBytes(bigEndian((uint)pngList.Count), bigEndian(0)));
+            for (int i = 0; i < pngList.Count; i++)
+            {
+                byte[] fctl = concatBytes(bigEndian(sequence++), ihdr.Take(8).ToArray(), bigEndian(0), bigEndian(0),
+                    new byte[] { 0, delayNum, 0, delayDen, 0, 0 });
+                writePngChunk(apng, "fcTL", fctl);
+                foreach (KeyValuePair<string, byte[]> chunk in readPngChunks(pngList[i]))
+                {
+                    if (chunk.Key != "IDAT") continue;
+                    if (i == 0)
+                        writePngChunk(apng, "IDAT", chunk.Value);
+                    else
+                        writePngChunk(apng, "fdAT", concatBytes(bigEndian(sequence++), chunk.Value));
+                }
+            }
+            writePngChunk(apng, "IEND", new byte[0]);
+            File.WriteAllBytes(pngsFolder + ".png", apng.ToArray());
+        }
+    }
+
+    List<KeyValuePair<string, byte[]>> readPngChunks(byte[] png)
+    {
+        List<KeyValuePair<string, byte[]>> chunks = new List<KeyValuePair<string, byte[]>>();
+        for (int pos = 8; pos + 8 <= png.Length; )
+        {
+            int length = (png[pos] << 24) | (png[pos + 1] << 16) | (png[pos + 2] << 8) | png[pos + 3];
+            string type = System.Text.Encoding.ASCII.GetString(png, pos + 4, 4);
+            byte[] data = new byte[length];
+            Array.Copy(png, pos + 8, data, 0, length);
+            chunks.Add(new KeyValuePair<string, byte[]>(type, data));
+            pos += 12 + length;
+        }
+        return chunks;
+    }
+
+    void writePngChunk(Stream stream, string type, byte[] data)
+    {
+        byte[] typeAndData = concatBytes(System.Text.Encoding.ASCII.GetBytes(type), data);
+        stream.Write(bigEndian((uint)data.Length), 0, 4);
+        stream.Write(typeAndData, 0, typeAndData.Length);
+        stream.Write(bigEndian(crc32(typeAndData)), 0, 4);
+    }
+
+    static byte[] bigEndian(uint value)
+    {
+        return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+    }
+
+    static byte[] concatBytes(params byte[][] parts)
+    {
+        return parts.SelectMany(p => p).ToArray();
+    }
+
+    /// <summary>
+    /// CRC-32 (ISO 3309, the one PNG uses) over the chunk type and data.
+    /// </summary>
+    static uint crc32(byte[] bytes)
+    {
+        uint crc = 0xFFFFFFFF;
+        foreach (byte b in bytes)
+        {
+            crc ^= b;
+            for (int k = 0; k < 8; k++)
+                crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+        }
+        return crc ^ 0xFFFFFFFF;
     }
 
     void makePngsFolder()
