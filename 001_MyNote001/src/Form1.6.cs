@@ -56,6 +56,9 @@ namespace MyNote001
         public Form1()
         {
             InitializeComponent();
+            // The colour, pen and Space keys are handled by Form1_KeyUp/KeyDown whatever control
+            // has the focus.
+            KeyPreview = true;
 
             int[] tc = new int[] { transparent, transparent, transparent };
             layer1 = new Layer(PageWidth, PageHeight, 0, tc, tc);
@@ -359,7 +362,8 @@ namespace MyNote001
         {
             Point lp = pictureBoxPointToLayerPoint(new Point(e.X, e.Y));
             setStatusInfo(lp);
-            if (!mouse_down || e.Button != MouseButtons.Left) { return; }
+            // The Space key holds the stroke without a real button, so only mouse_down counts here.
+            if (!mouse_down) { return; }
             mymacros.invokeWatchMyMacrosEvent(string.Format("{0},{1},{2}", MyMacros.MouseMove, e.X, e.Y));
 
             if (penmode == PENMODE.DRAW)
