@@ -28,8 +28,7 @@ namespace MyNote001.Tests
             Ui.Run(() =>
             {
                 Form1 form = RedPenOne();
-                List<string> watched = new List<string>();
-                Ui.Field<MyMacros>(form, "mymacros").WatchMyMacrosEvent += s => watched.Add(s);
+                List<string> watched = Ui.Watch(form);
 
                 form.macrosMouseMove(5, 5);
                 form.macrosMouseDown(10, 60);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
@@ -41,7 +42,8 @@ namespace MyNote001.Tests
                     catch (Exception e) { error = e; }
                     finally { done.Set(); }
                 });
-                done.Wait();
+                // A message box left open would block the UI thread; fail instead of hanging.
+                if (!done.Wait(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI thread blocked");
             }
             if (error != null) throw new Exception("on the UI thread", error);
         }
@@ -67,6 +69,19 @@ namespace MyNote001.Tests
         public static void Click(object owner, string menuItem)
         {
             Field<ToolStripMenuItem>(owner, menuItem).PerformClick();
+        }
+
+        public static void Key(Form1 form, Keys key)
+        {
+            typeof(Form1).GetMethod("Form1_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, new KeyEventArgs(key) });
+        }
+
+        public static List<string> Watch(Form1 form)
+        {
+            List<string> watched = new List<string>();
+            Field<MyMacros>(form, "mymacros").WatchMyMacrosEvent += s => watched.Add(s);
+            return watched;
         }
 
         public static int[] Argb(Layer layer, int x, int y)
