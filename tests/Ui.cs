@@ -71,6 +71,11 @@ namespace MyNote001.Tests
             Field<ToolStripMenuItem>(owner, menuItem).PerformClick();
         }
 
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
         public static void Key(Form1 form, Keys key)
         {
             typeof(Form1).GetMethod("Form1_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
