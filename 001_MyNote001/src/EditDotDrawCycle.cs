@@ -430,16 +430,16 @@ namespace MyNote001
         /// </summary>
         private void txtBoxExpand(TextBox textBox, int w, int h)
         {
-            System.Text.StringBuilder sb=new System.Text.StringBuilder();
+            ArrayList lines=new ArrayList();
             foreach(string line in textBox.Lines)
             {
                 System.Text.StringBuilder wide=new System.Text.StringBuilder();
                 foreach(char ch in line)
                     wide.Append(ch, w);
                 for(int i=0;i<h;i++)
-                    sb.Append(wide.ToString()+Environment.NewLine);
+                    lines.Add(wide.ToString());
             }
-            textBox.Text=sb.ToString();
+            textBox.Text=string.Join(Environment.NewLine, (string[])lines.ToArray(typeof(string)));
         }
 
         private void buttonW2x_Click(object sender, System.EventArgs e)
