@@ -144,7 +144,7 @@ namespace MyNote001.Tests
             });
             Assert.Equal(6, Directory.GetFiles(folder, "*.png").Length);
 
-            byte[] apng = File.ReadAllBytes(folder + ".png");
+            byte[] apng = File.ReadAllBytes(folder + ".apng");
             List<string> types = new List<string>();
             List<MemoryStream> frames = new List<MemoryStream>();
             uint sequence = 0;

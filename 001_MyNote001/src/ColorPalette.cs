@@ -44,7 +44,7 @@ namespace MyNote001
             {
                 this.labelArgb[i] = new System.Windows.Forms.Label();
                 this.labelArgb[i].Location = new System.Drawing.Point(12, 14 + i * 26);
-                this.labelArgb[i].Size = new System.Drawing.Size(20, 12);
+                this.labelArgb[i].AutoSize = true;
                 this.labelArgb[i].Text = names[i];
                 this.numericUpDownArgb[i] = new System.Windows.Forms.NumericUpDown();
                 this.numericUpDownArgb[i].Location = new System.Drawing.Point(36, 12 + i * 26);

@@ -1224,7 +1224,8 @@ public class MyMacros
     }
 
     /// <summary>
-    /// Writes one animated PNG of all frames beside the frames' folder (folder name + ".png"):
+    /// Writes one animated PNG of all frames beside the frames' folder (folder name + ".apng",
+    /// apart from the writelaster pictures, which are named by the second too):
     /// the first frame's IHDR, acTL, then for each frame an fcTL with its IDAT (first frame) or
     /// fdAT chunks, and IEND. All frames have one size, since size is refused while recording.
     /// </summary>
@@ -1258,7 +1259,7 @@ public class MyMacros
                 }
             }
             writePngChunk(apng, "IEND", new byte[0]);
-            File.WriteAllBytes(pngsFolder + ".png", apng.ToArray());
+            File.WriteAllBytes(pngsFolder + ".apng", apng.ToArray());
         }
     }
 
