@@ -23,7 +23,6 @@ namespace MyNote001.Tests
                 foreach (Action action in queue.GetConsumingEnumerable())
                 {
                     action();
-                    Application.DoEvents();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -38,12 +37,12 @@ namespace MyNote001.Tests
             {
                 queue.Add(() =>
                 {
-                    try { action(); }
+                    try { action(); Application.DoEvents(); }
                     catch (Exception e) { error = e; }
                     finally { done.Set(); }
                 });
                 // A message box left open would block the UI thread; fail instead of hanging.
-                if (!done.Wait(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI thread blocked");
+                if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI thread blocked");
             }
             if (error != null) throw new Exception("on the UI thread", error);
         }

@@ -196,7 +196,8 @@ namespace MyNote001
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             Bitmap bmp = getLasterBitmap();
-            if (bmp == null) { return; }
+            // At zoom 1 the PictureBox has already drawn its Image 1:1.
+            if (bmp == null || d_zoom == 1) { return; }
             // PictureBox が 1:1 で描いた Image を消してから拡大して描く
             e.Graphics.Clear(pictureBox1.BackColor);
             e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;

@@ -1237,11 +1237,8 @@ public class MyMacros
         using (MemoryStream apng = new MemoryStream())
         {
             apng.Write(pngList[0], 0, 8);
-            byte[] ihdr = null;
-            foreach (KeyValuePair<string, byte[]> chunk in readPngChunks(pngList[0]))
-            {
-                if (chunk.Key == "IHDR") ihdr = chunk.Value;
-            }
+            // IHDR is always the first chunk of a PNG.
+            byte[] ihdr = readPngChunks(pngList[0])[0].Value;
             writePngChunk(apng, "IHDR", ihdr);
             writePngChunk(apng, "acTL", concatBytes(bigEndian((uint)pngList.Count), bigEndian(0)));
             for (int i = 0; i < pngList.Count; i++)
