@@ -26,7 +26,7 @@ namespace MyNote001
 
         public void test_tiles_click()
         {
-            tileAction(new Layer[] { layer1, layer2, layer3, layer4 }, 100);
+            tilesAllToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
         public void test_tile_click()
@@ -44,35 +44,38 @@ namespace MyNote001
             formTextInfo();
         }
 
-        private void test_load(BITMAP_COPY_MODE mode)
+        /// <summary>
+        /// The load mode goes through its menu radio group, so the check marks follow.
+        /// </summary>
+        private void test_load(BITMAP_COPY_MODE mode, ToolStripMenuItem tsmi)
         {
-            loadmode = mode;
+            loadMode_ToolStripMenuItem_Clicked(mode, tsmi);
             loadLayer(targetLayer, getBitmapByOpenFileDialog());
         }
 
         public void test_Load1_click()
         {
-            test_load(BITMAP_COPY_MODE.CENTER);
+            test_load(BITMAP_COPY_MODE.CENTER, loadModeCenterToolStripMenuItem);
         }
 
         public void test_Load2_click()
         {
-            test_load(BITMAP_COPY_MODE.TILES);
+            test_load(BITMAP_COPY_MODE.TILES, loadModeTilesToolStripMenuItem);
         }
 
         public void test_Load3_click()
         {
-            test_load(BITMAP_COPY_MODE.STRETCH);
+            test_load(BITMAP_COPY_MODE.STRETCH, loadModeStretchToolStripMenuItem);
         }
 
         public void test_SaveMerge_click()
         {
-            saveLayer(layermerge, getFileNameBySaveFileDialog());
+            saveMergedToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
         public void test_setLayer1DotDrawModeSimpleMix_click()
         {
-            setLayersDotDrawMode(Layer.DotDrawMode.SIMPLEMIX, layer1);
+            dDML1SimpleMixToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
         /// <summary>
