@@ -41,12 +41,14 @@ namespace MyNote001
             // 
             // labelCount
             // 
+            this.labelCount.AutoSize = true;
             this.labelCount.Location = new System.Drawing.Point(12, 42);
             this.labelCount.Name = "labelCount";
             this.labelCount.Size = new System.Drawing.Size(360, 12);
             // 
             // labelInformation
             // 
+            this.labelInformation.AutoSize = true;
             this.labelInformation.Location = new System.Drawing.Point(12, 60);
             this.labelInformation.Name = "labelInformation";
             this.labelInformation.Size = new System.Drawing.Size(360, 12);
