@@ -118,6 +118,13 @@ namespace MyNote001.Tests
                         Assert.True(grid[x - r.X, y - r.Y]);
                     }
                 Assert.True(drawn > 20);
+
+                // METHOD2 fills its whole block, last column and row included.
+                Ui.Click(form, "lDLPKUPKMETHOD2ToolStripMenuItem");
+                form.macrosMouseDown(100, 100);
+                form.macrosMouseUp(120, 110);
+                Rectangle block = (Rectangle)EvnoLia.UserPenKind.method2(new Point(100, 100), new Point(120, 110), 4, 1)[0];
+                Assert.True(Drawn(form, "layer1", block.Right - 1, block.Bottom - 1));
                 form.Close();
             });
         }

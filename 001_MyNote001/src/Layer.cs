@@ -1678,9 +1678,9 @@ namespace MyNote001
 
             // Drawing uses the current dot draw mode, and dots whose onOff entry is false are left
             // unchanged.
-            for (int x = rect.X; x < rect.X + rect.Width-1; x++)
+            for (int x = rect.X; x < rect.X + rect.Width; x++)
             {
-                for (int y = rect.Y; y < rect.Y + rect.Height-1 ; y++)
+                for (int y = rect.Y; y < rect.Y + rect.Height; y++)
                 {
                     switch (this.dotdrawmode)
                     {
