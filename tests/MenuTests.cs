@@ -84,7 +84,7 @@ namespace MyNote001.Tests
         }
 
         [Fact]
-        public void TilesCoverTheChosenLayerOnlyAndEllipsesDraw()
+        public void TilesCoverTheChosenLayerOnlyEllipsesDrawAndFormWakuTakesALargePage()
         {
             Ui.Run(() =>
             {
@@ -111,6 +111,10 @@ namespace MyNote001.Tests
                     for (int y = 0; y < 120; y++)
                         drawn |= form.getLasterBitmap().GetPixel(x, y).A != 0;
                 Assert.True(drawn);
+
+                form.macrosSetSize(2000, 1500);
+                Ui.Click(form, "fWAcceptToolStripMenuItem");
+                Assert.Equal(form.Size, form.BackgroundImage.Size);
                 form.Close();
             });
         }

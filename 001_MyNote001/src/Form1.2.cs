@@ -447,14 +447,17 @@ namespace MyNote001
 				}
             }	
 			// 'pictureBox1.Image' are not 'Image' instance.
-			for(int x=pictureBox1.Left; x < pictureBox1.Left + pictureBox1.Width-1; x++){
-				for(int y=pictureBox1.Top; y < pictureBox1.Top + pictureBox1.Height-1; y++){
+			// The picture box can reach past the form (a large page) or start above or left of it
+			// (scrolled), so only its part inside the bitmap is set.
+			for(int x=Math.Max(0,pictureBox1.Left); x < Math.Min(pictureBox1.Left + pictureBox1.Width, bp.Width)-1; x++){
+				for(int y=Math.Max(0,pictureBox1.Top); y < Math.Min(pictureBox1.Top + pictureBox1.Height, bp.Height)-1; y++){
 					bp.SetPixel(x,y,c);
 				}
             }
 			bp.MakeTransparent( c );
 			this.TransparencyKey = c;
 			this.BackColor = c;
+			if(this.BackgroundImage != null) this.BackgroundImage.Dispose();
 			this.BackgroundImage = bp;
 			// The picture box back colour has alpha 0, with the same RGB as the key.
 			pictureBox1.BackColor = Color.FromArgb(0,transparent,transparent,transparent);
