@@ -1355,12 +1355,11 @@ public class MyMacros
             existCheck(lasterBmp, startX, startY, sizeX, sizeY);
 
             // 書き出し用のインスタンスを準備
-            Bitmap bmp = new Bitmap(Math.Abs(sizeX), Math.Abs(sizeY));
-            
-            writeLasterSub(lasterBmp, bmp, startX, startY, sizeX, sizeY);
-            saveBitmap(bmp);
-
-            bmp.Dispose();
+            using (Bitmap bmp = new Bitmap(Math.Abs(sizeX), Math.Abs(sizeY)))
+            {
+                writeLasterSub(lasterBmp, bmp, startX, startY, sizeX, sizeY);
+                saveBitmap(bmp);
+            }
 
         }
         catch (Exception e)
@@ -1387,19 +1386,18 @@ public class MyMacros
             existCheck(lasterBmp, startX, startY, sizeX, sizeY);
 
             // 書き出し用のインスタンスを準備
-            Bitmap bmp = new Bitmap(Math.Abs(sizeX), Math.Abs(sizeY));
-            
-            // 切り抜き操作
-            writeLasterSub(lasterBmp, bmp, startX, startY, sizeX, sizeY);
-            
-            // LaterBmp 2 倍サイズの出力用のインスタンスを準備
-            Bitmap bmp2 = new Bitmap(bmp.Width * 2, bmp.Height * 2);
-            
-            writeLaster2Sub(bmp, bmp2);
-            
-            saveBitmap(bmp2);
-            bmp.Dispose();
-            bmp2.Dispose();
+            using (Bitmap bmp = new Bitmap(Math.Abs(sizeX), Math.Abs(sizeY)))
+            {
+                // 切り抜き操作
+                writeLasterSub(lasterBmp, bmp, startX, startY, sizeX, sizeY);
+
+                // LaterBmp 2 倍サイズの出力用のインスタンスを準備
+                using (Bitmap bmp2 = new Bitmap(bmp.Width * 2, bmp.Height * 2))
+                {
+                    writeLaster2Sub(bmp, bmp2);
+                    saveBitmap(bmp2);
+                }
+            }
         }
         catch (Exception e)
         {
@@ -1510,7 +1508,7 @@ public class MyMacros
             filePath = output_folder + Path.DirectorySeparatorChar + fileName;
         }
 
-        bmp.Save(filePath, ImageFormat.MemoryBmp);
+        bmp.Save(filePath, ImageFormat.Png);
     }
 
     string getOutputFolder()
