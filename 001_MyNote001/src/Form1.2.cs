@@ -379,6 +379,7 @@ namespace MyNote001
 			layer4.Resize(newWidth,newHeight);
 			layermerge.Resize(newWidth,newHeight);
 
+			if(laster_a != null){ laster_a.Dispose(); laster_b.Dispose(); }
 			laster_a=new Bitmap(newWidth,newHeight,System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			// laster_b swaps width and height so it can back the picture box when the page is
 			// shown rotated by 90 or 270 degrees.

@@ -307,10 +307,10 @@ namespace MyNote001
             {
                 //ビットマップを保存 
                 bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
-
-                bmp.Dispose();
             }
 
+            bmp.Dispose();
+            sfd.Dispose();
             g.Dispose();
         }
 
