@@ -17,12 +17,12 @@ namespace EvnoLia
 			int cy = (startp.Y + endp.Y + pensize) / 2;
 			
 			
-			double slen = Math.Sqrt((double)(swidth * swidth + sheight * sheight));
+			double slen = Math.Sqrt(swidth * swidth + sheight * sheight);
 			
 			PointF magic1 = new PointF(cx + (float)((endp.Y - cy) * pensize / slen), cy + (float)((startp.X - cx) * pensize / slen));
 			PointF magic2 = new PointF(cx + (float)((startp.Y - cy) * pensize / slen), cy + (float)((endp.X - cx) * pensize / slen));
-			PointF magicstart = new PointF((float)startp.X, (float)startp.Y);
-			PointF magicend = new PointF((float)endp.X, (float)endp.Y);
+			PointF magicstart = new PointF(startp.X, startp.Y);
+			PointF magicend = new PointF(endp.X, endp.Y);
 			
 			Rectangle sarea = new Rectangle(sx, sy, swidth, sheight);
 			
@@ -34,7 +34,7 @@ namespace EvnoLia
 			{
 				for(j = 0; j < sheight; j++)
 				{
-					target = new PointF((float)(sx + i), (float)(sy + j));
+					target = new PointF(sx + i, sy + j);
 					
 					if(isInclude(target, magicstart, magicend, magic1, magic2))
 					{

@@ -645,8 +645,8 @@ namespace MyNote001
             }
             else
             {
-                double sx = (double)(endP.X - startP.X);
-                double sy = (double)(endP.Y - startP.Y);
+                double sx = endP.X - startP.X;
+                double sy = endP.Y - startP.Y;
                 double s = Math.Sqrt(sx * sx + sy * sy);
 
                 rtn[0].X = p.X - (int)(sy / s * width / 2);
@@ -741,8 +741,8 @@ namespace MyNote001
             }
             else
             {
-                double sx = (double)(endP.X - startP.X);
-                double sy = (double)(endP.Y - startP.Y);
+                double sx = endP.X - startP.X;
+                double sy = endP.Y - startP.Y;
                 double s = Math.Sqrt(sx * sx + sy * sy);
 
                 rtn[0].X = (float)(p.X - sy / s * width / 2.0);
@@ -848,9 +848,9 @@ namespace MyNote001
 
 
 
-            PointF[] startpoints = getMagicPoints((PointF)startP, (PointF)startP, (PointF)endP, width);
-            PointF endPF = new PointF((float)endP.X, (float)endP.Y);
-            PointF[] endpoints = getMagicPoints(endPF, (PointF)startP, (PointF)endP, width);
+            PointF[] startpoints = getMagicPoints(startP, startP, endP, width);
+            PointF endPF = new PointF(endP.X, endP.Y);
+            PointF[] endpoints = getMagicPoints(endPF, startP, endP, width);
 
             int xmin = (int)(Math.Min(startpoints[0].X,
                 Math.Min(startpoints[1].X, Math.Min(endpoints[0].X,
@@ -1192,13 +1192,13 @@ namespace MyNote001
                 return new Rectangle(0,0, 0, 0);
             }
 
-            PointF[] startpoints = getMagicPoints((PointF)startP, (PointF)startP, (PointF)endP, width);
-            PointF endPF = new PointF((float)endP.X, (float)endP.Y);
+            PointF[] startpoints = getMagicPoints(startP, startP, endP, width);
+            PointF endPF = new PointF(endP.X, endP.Y);
             // The end is pushed forward along the stroke by width / 5, for example 2 pixels at
             // width 10. This lets consecutive segments overlap.
             endPF.X = (float)(endPF.X + width * sx / s / 5);
             endPF.Y = (float)(endPF.Y + width * sy / s / 5);
-            PointF[] endpoints = getMagicPoints(endPF, (PointF)startP, (PointF)endP, width);
+            PointF[] endpoints = getMagicPoints(endPF, startP, endP, width);
 
             int xmin = (int)(Math.Min(startpoints[0].X,
                 Math.Min(startpoints[1].X, Math.Min(endpoints[0].X,
