@@ -1243,24 +1243,24 @@ namespace MyNote001
                             + (y - endpoints[1].Y) * (y - endpoints[1].Y)
                             <= width * width);
 
-                        int wigt = 100;
+                        int weight = 100;
 
                         switch (dlpk)
                         {
                             case DrawLinePenKind.CIRCLE_RANDOM_DOT_CONC:
-                                wigt = 15;
+                                weight = 15;
                                 break;
                             case DrawLinePenKind.CIRCLE_RANDOM_DOT_MID:
-                                wigt = 100;
+                                weight = 100;
                                 break;
                             case DrawLinePenKind.CIRCLE_RANDOM_DOT_SPARSE:
-                                wigt = 500;
+                                weight = 500;
                                 break;
                         }
 
-                        // Next(wigt) is 0 with probability 1 / wigt, so only that share of the
+                        // Next(weight) is 0 with probability 1 / weight, so only that share of the
                         // covered dots is painted: 1 in 15, 1 in 100 or 1 in 500.
-                        if (random.Next(wigt) > 0) { need = false; }
+                        if (random.Next(weight) > 0) { need = false; }
 
                         if (need)
                         {
@@ -1773,15 +1773,15 @@ namespace MyNote001
         /// The new area starts with alpha 0 in the transparent colour. The overlap is copied from
         /// the top-left corner, so shrinking crops the right and bottom.
         /// </summary>
-        public void Resize(int newWidht, int newHeight)
+        public void Resize(int newWidth, int newHeight)
         {
-            int[,] newAlpha = new int[newWidht, newHeight];
-            int[,] newRed = new int[newWidht, newHeight];
-            int[,] newGreen = new int[newWidht, newHeight];
-            int[,] newBlue = new int[newWidht, newHeight];
-            bool[,] newDotIsWritten = new bool[newWidht, newHeight];
+            int[,] newAlpha = new int[newWidth, newHeight];
+            int[,] newRed = new int[newWidth, newHeight];
+            int[,] newGreen = new int[newWidth, newHeight];
+            int[,] newBlue = new int[newWidth, newHeight];
+            bool[,] newDotIsWritten = new bool[newWidth, newHeight];
 
-            for (int x = 0; x < newWidht; x++)
+            for (int x = 0; x < newWidth; x++)
             {
                 for (int y = 0; y < newHeight; y++)
                 {
@@ -1792,7 +1792,7 @@ namespace MyNote001
                 }
             }
 
-            for (int x = 0; x < Math.Min(Width, newWidht); x++)
+            for (int x = 0; x < Math.Min(Width, newWidth); x++)
             {
                 for (int y = 0; y < Math.Min(Height, newHeight); y++)
                 {
@@ -1811,7 +1811,7 @@ namespace MyNote001
             // All written flags start out false at the new size.
             dotIsWritten = newDotIsWritten;
 
-            this.Width = newWidht;
+            this.Width = newWidth;
             this.Height = newHeight;
 
             // The smoothing buffers need only the new size. Their contents are rewritten on every
